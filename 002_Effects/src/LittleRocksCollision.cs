@@ -24,6 +24,10 @@ public class LittleRocksCollision : MonoBehaviour {
         {
         MyExplosionSFX = Instantiate(ExplosionSFX, this.transform.position, transform.rotation) as GameObject; ;
         Destroy(this.gameObject, 0f);        
+        if (VibreurToogle.Vibreur)
+        {
+            Handheld.Vibrate();
+        }
         }
 
     }

@@ -74,7 +74,7 @@ public class RightArrow : MonoBehaviour {
         }
         if (Counter == 4)
         {
-            Music5.transform.position = new Vector3(MyMusicCamera.transform.position.x, Music4.transform.position.y, Music4.transform.position.z);
+            Music5.transform.position = new Vector3(MyMusicCamera.transform.position.x, Music5.transform.position.y, Music5.transform.position.z);
             Music5.SetActive(true);
             Music1.SetActive(false);
             Music2.SetActive(false);
@@ -84,7 +84,7 @@ public class RightArrow : MonoBehaviour {
         }
         if (Counter == 5)
         {
-            Music6.transform.position = new Vector3(MyMusicCamera.transform.position.x, Music4.transform.position.y, Music4.transform.position.z);
+            Music6.transform.position = new Vector3(MyMusicCamera.transform.position.x, Music6.transform.position.y, Music6.transform.position.z);
             Music6.SetActive(true);
             Music1.SetActive(false);
             Music2.SetActive(false);
