@@ -99,7 +99,7 @@ namespace UnityEngine
             foreach (Transform child in transform.children.ToArray()) child.gameObject.DestroyNow();
             transform.Join(null);
             Engine.objects.Remove(this);
-            Engine.behaviours.RemoveAll(b => b.gameObject == this);
+            Engine.behaviours.RemoveAll(b => ReferenceEquals(b.gameObject, this));
         }
     }
 
