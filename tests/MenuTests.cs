@@ -192,9 +192,9 @@ public class MenuTests : SceneTest
     }
 
     [Theory]
-    [InlineData("fr-FR", "<color=green>Vous avez deverouillé le succès du niveau 3 !</color>", "<color=red>Terminer le niveau Dryness</color>", "<color=green>Vous avez deverouillé le succès du mode Asteroide !</color>")]
-    [InlineData("en-US", "<color=green>You have unlocked the success of the level 3 !</color>", "<color=red>Finish the level Dryness</color>", "<color=green>You have unlocked the success of the Asteroid mod !</color>")]
-    public void AchievementsShowUnlockedGoalsInGreen(string culture, string level3, string level2, string asteroid)
+    [InlineData("fr-FR", "<color=green>Vous avez deverouillé le succès du niveau 3 !</color>", "<color=red>Terminer le niveau Dryness</color>", "<color=green>Vous avez deverouillé le succès du mode Asteroide !</color>", "<color=red>Atteindre 10 000 en mode Fuel</color>")]
+    [InlineData("en-US", "<color=green>You have unlocked the success of the level 3 !</color>", "<color=red>Finish the level Dryness</color>", "<color=green>You have unlocked the success of the Asteroid mod !</color>", "<color=red>Reach 10 000 in fuel mod</color>")]
+    public void AchievementsShowUnlockedGoalsInGreen(string culture, string level3, string level2, string asteroid, string fuel)
     {
         CultureInfo.CurrentUICulture = new CultureInfo(culture);
         PlayerPrefs.SetInt("Success3", 1);
@@ -205,7 +205,7 @@ public class MenuTests : SceneTest
         Assert.Equal(level3, menu.Success3.text);
         Assert.Equal(level2, menu.Success2.text);
         Assert.Equal(asteroid, menu.HSuccess1.text);
-        Assert.StartsWith("<color=red>", menu.HSuccess2.text);
+        Assert.Equal(fuel, menu.HSuccess2.text);
     }
 
     [Fact]

@@ -112,7 +112,7 @@ public class SuccessMenu : MonoBehaviour {
 
             else
             {
-                HSuccess1.text = "<color=red>Atteindre 50 000 en mode Asteroide</color>";
+                HSuccess1.text = "<color=red>Atteindre 10 000 en mode Asteroide</color>";
             }
 
 
@@ -126,7 +126,7 @@ public class SuccessMenu : MonoBehaviour {
 
             else
             {
-                HSuccess2.text = "<color=red>Atteindre 50 000 en mode Fuel</color>";
+                HSuccess2.text = "<color=red>Atteindre 10 000 en mode Fuel</color>";
             }
 
 
