@@ -13,7 +13,7 @@ public class ShareFacebook : MonoBehaviour {
 	{		
 		// Every value except AppId is URL-escaped, so spaces, ampersands and accented letters in
 		// the texts cannot break the query string.
-		Application.OpenURL ("http://www.facebook.com/dialog/feed?app_id=" + AppId + "&link=" + WWW.EscapeURL(link) + "&picture=" + WWW.EscapeURL(pictureLink) + "&name=" + WWW.EscapeURL(name) + "&caption=" + WWW.EscapeURL(caption) + "&description=" + WWW.EscapeURL(description) + "&redirect_uri=" + WWW.EscapeURL(redirectUri));
+		Application.OpenURL (ShareUrl + "?app_id=" + AppId + "&link=" + WWW.EscapeURL(link) + "&picture=" + WWW.EscapeURL(pictureLink) + "&name=" + WWW.EscapeURL(name) + "&caption=" + WWW.EscapeURL(caption) + "&description=" + WWW.EscapeURL(description) + "&redirect_uri=" + WWW.EscapeURL(redirectUri));
 	}
 
 
