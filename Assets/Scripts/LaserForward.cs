@@ -64,7 +64,7 @@ public class LaserForward : MonoBehaviour {
             // The end cap exists only while something is hit and is destroyed once nothing is.
             if (end == null)
             {
-                end = Instantiate(laserEnd) as GameObject; ;
+                end = Instantiate(laserEnd) as GameObject;
                 end.transform.parent = transform;
                 end.transform.localPosition = Vector2.zero;
             }

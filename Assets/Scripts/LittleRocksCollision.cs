@@ -2,7 +2,6 @@ using UnityEngine;
 
 public class LittleRocksCollision : MonoBehaviour {
     public GameObject ExplosionSFX;
-    GameObject MyExplosionSFX;
     public AudioClip[] CollisionSound;
 
 
@@ -22,7 +21,7 @@ public class LittleRocksCollision : MonoBehaviour {
         // this object is destroyed.
         if (collision.gameObject.CompareTag("Obstacles"))
         {
-        MyExplosionSFX = Instantiate(ExplosionSFX, this.transform.position, transform.rotation) as GameObject; ;
+        Instantiate(ExplosionSFX, this.transform.position, transform.rotation);
         Destroy(this.gameObject, 0f);        
         if (VibreurToogle.Vibreur)
         {

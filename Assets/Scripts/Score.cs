@@ -42,7 +42,6 @@ public class Score : MonoBehaviour {
         }
         if (Player.IsDead)
         {
-            TheScore = TheScore;
             GetComponent<Text>().enabled=true;
             if (!Called)
             {
