@@ -2,7 +2,7 @@ using UnityEngine;
 using System.Collections;
 
 public class Movscript : MonoBehaviour {
-    bool fap = true;
+    bool waiting = true;
     // Use this for initialization
     void Start () {
 	
@@ -13,10 +13,10 @@ public class Movscript : MonoBehaviour {
 	
 	}
 
-    IEnumerator A()
+    IEnumerator Wait()
     {
-        // Waits in one-second steps for as long as fap stays true.
-        while (fap)
+        // Waits in one-second steps for as long as waiting stays true.
+        while (waiting)
         {
             yield return new WaitForSeconds(1f);
         }

@@ -35,10 +35,10 @@ public class Parallaxing : MonoBehaviour {
         {
             float parallax = (previousCamPos.x - cam.position.x) * parallaxScales[i];
             float backgroundTargetPosX = backgrounds[i].position.x + parallax;
-            Vector3 backgroundTrgetPos = new Vector3(backgroundTargetPosX, backgrounds[i].position.y, backgrounds[i].position.z);
+            Vector3 backgroundTargetPos = new Vector3(backgroundTargetPosX, backgrounds[i].position.y, backgrounds[i].position.z);
             // Eases toward the target instead of snapping. Smoothing 1 at 60 fps covers about a
             // sixtieth of the offset each frame.
-            backgrounds[i].position = Vector3.Lerp(backgrounds[i].position, backgroundTrgetPos, smoothing * Time.deltaTime);
+            backgrounds[i].position = Vector3.Lerp(backgrounds[i].position, backgroundTargetPos, smoothing * Time.deltaTime);
         }
         // Stored after the loop so every layer uses the same camera delta this frame.
         previousCamPos = cam.position;
